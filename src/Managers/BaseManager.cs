@@ -1,0 +1,101 @@
+using System.Data;
+using System.Data.Objects;
+using System.Data.SqlClient;
+using System.Linq;
+using MarsFramework.Security;
+using MarsFramework.Security.DataEntity;
+
+namespace MarsFramework.Managers
+{
+    /// <summary>
+    /// The Base Manager inialized all propreties common to any manager
+    /// </summary>  
+    public class BaseManager
+    {
+        /// <summary>
+        /// Shared database context
+        /// </summary>
+        protected static MARSSecurityEntities context = null;
+
+        /// <summary>
+        /// Sets the provider class used to convert the password from plain text to hash format.
+        /// </summary>
+        static private void SetHashProvider()
+        {
+           // Throws NullReferenceException when the HashProvider app setting is missing, before
+           // any save is attempted.
+           HashHelper.SetHashProvider(System.Configuration.ConfigurationManager.AppSettings["HashProvider"].ToString());
+        }
+
+        /// <summary>
+        /// Initialize the database context.
+        /// </summary>
+        protected static void InitializeContext()
+        {
+
+                // One static context is shared by every manager and is not locked, so concurrent
+                // calls can race on creating or disposing it.
+                if (context == null)
+                {
+                    //Initialize the Data Base Connections
+                    context = new MARSSecurityEntities();
+                    context.ContextOptions.LazyLoadingEnabled = true;
+                }
+
+            // Runs on every call, even when the context already exists, so the provider follows
+            // the current configuration.
+            SetHashProvider();
+        }
+
+        /// <summary>
+        /// Dispose the database context.
+        /// </summary>
+        protected static void DisposeContext()
+        {
+            if (context != null)
+            {
+                context.Dispose();
+                context = null;
+            }
+        }
+
+        /// <summary>
+        /// Commit current context
+        /// </summary>
+        protected static void SaveOrUpdate<TEntity>(TEntity entity) where TEntity : class
+        {
+            ObjectStateEntry entry = null;
+            try
+            {
+
+                // A context created here has no entry for an entity tracked by an earlier context,
+                // so such an entity is always added as new.
+                InitializeContext();
+                context.ObjectStateManager.TryGetObjectStateEntry(entity, out entry);
+                ObjectSet<TEntity> oSet = context.CreateObjectSet<TEntity>();
+                // A missing entry or a temporary key means the entity is new to this context, so
+                // it is added and inserted on save.
+                if (entry == null || entry.EntityKey.IsTemporary == true)
+                    oSet.AddObject(entity);
+                else if (entry.State == EntityState.Detached)
+                    oSet.Attach(entity);
+                context.SaveChanges();
+
+            }
+            finally {
+                // The context is disposed and nulled after every save, even a failed one, so
+                // entities passed in afterwards are no longer tracked by it.
+                DisposeContext();
+            }
+
+            
+
+        }
+
+        protected static void Delete<TEntity>(TEntity entity) where TEntity : class
+        {
+
+        }
+    
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.ObjectModel;
+
+namespace MarsFramework.Security
+{
+    public class BasicRoleProvider : IRoleProvider
+    {
+        private Collection<string> roles = new Collection<string>();
+
+        public Collection<string> Roles
+        {
+            get
+            {
+                return this.roles;
+            }
+        }
+    }
+}
