@@ -1,5 +1,5 @@
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
 using System.Linq;
 using MarsFramework.Security;
@@ -77,7 +77,7 @@ namespace MarsFramework.Managers
                 // it is added and inserted on save.
                 if (entry == null || entry.EntityKey.IsTemporary == true)
                     oSet.AddObject(entity);
-                else if (entry.State == EntityState.Detached)
+                else if (entry.State == System.Data.Entity.EntityState.Detached)
                     oSet.Attach(entity);
                 context.SaveChanges();
 

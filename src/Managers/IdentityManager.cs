@@ -3,7 +3,7 @@ namespace MarsFramework.Managers
 	using System;
 	using System.Collections.Generic;
 	using System.Configuration;
-	using System.Data.Objects.DataClasses;
+	using System.Data.Entity.Core.Objects.DataClasses;
 	using System.Linq;
 	using System.Security.Cryptography;
 	using MarsFramework.Security;

@@ -1,7 +1,7 @@
 namespace MarsFramework.Security.DataEntity
 {
-    using System.Data.EntityClient;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
     
     /// <summary>
     /// ObjectContext over the security model. Each ObjectSet is created on first access and cached

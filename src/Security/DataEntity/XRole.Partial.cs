@@ -1,11 +1,11 @@
 using System;
 using System.Xml.Serialization;
-using System.Data.Objects.DataClasses;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using System.Data.Common.CommandTrees.ExpressionBuilder;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.Common.CommandTrees.ExpressionBuilder;
+using System.Data.Entity.Core.EntityClient;
 using System.Runtime.Serialization.Formatters;
 
 namespace MarsFramework.Security.DataEntity

@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace MarsFramework.Security.DataEntity.Performance
 {
@@ -9,10 +9,10 @@ namespace MarsFramework.Security.DataEntity.Performance
 	/// <summary>
 	/// There are no comments for MarsFramework.Security.DataEntity.Performance.Event in the schema.
 	/// </summary>
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Event")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Event")]
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
 	[global::System.Serializable()]
-	public partial class Event : global::System.Data.Objects.DataClasses.EntityObject
+	public partial class Event : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		/// <summary>
 		/// Create a new Event object.
@@ -43,7 +43,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for EventID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Guid EventID
 		{
@@ -82,7 +82,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for EnteredDate in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.DateTime EnteredDate
 		{
@@ -108,7 +108,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for TransactionID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String TransactionID
 		{
@@ -134,7 +134,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ServiceID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Int32 ServiceID
 		{
@@ -160,7 +160,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for StartDate in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.DateTime StartDate
 		{
@@ -186,7 +186,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for EndDate in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Nullable<global::System.DateTime> EndDate
 		{
@@ -212,7 +212,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ModeID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Int32 ModeID
 		{
@@ -236,7 +236,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for EventParentID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Nullable<global::System.Guid> EventParentID
 		{
@@ -261,7 +261,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ClientID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Nullable<global::System.Int32> ClientID
 		{
@@ -287,7 +287,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for EventDetails in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String EventDetails
 		{
@@ -312,7 +312,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Duration in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Nullable<global::System.Decimal> Duration
 		{
@@ -338,7 +338,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for OriginIPAddress in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String OriginIPAddress
 		{
@@ -363,7 +363,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for StatusCode in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String StatusCode
 		{
@@ -390,7 +390,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Client in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Client_ClientID", "Client")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Client_ClientID", "Client")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -402,12 +402,12 @@ namespace MarsFramework.Security.DataEntity.Performance
 			get
 			{
 				// Returns null when no Client is present in the relationship.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Client>("MARSModel.FK_Perf_Event_Client_ClientID", "Client").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Client>("MARSModel.FK_Perf_Event_Client_ClientID", "Client").Value;
 			}
 			// Assigning null here removes the relationship to the current Client.
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Client>("MARSModel.FK_Perf_Event_Client_ClientID", "Client").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Client>("MARSModel.FK_Perf_Event_Client_ClientID", "Client").Value = value;
 			}
 		}
 		/// <summary>
@@ -415,13 +415,13 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.BrowsableAttribute(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<global::MarsFramework.Security.DataEntity.Performance.Client> ClientReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::MarsFramework.Security.DataEntity.Performance.Client> ClientReference
 		{
 			get
 			{
 				// Returns the EntityReference object itself, which is created on first access. It
 				// can be loaded or inspected even while Client is null.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Client>("MARSModel.FK_Perf_Event_Client_ClientID", "Client");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Client>("MARSModel.FK_Perf_Event_Client_ClientID", "Client");
 			}
 			set
 			{
@@ -430,14 +430,14 @@ namespace MarsFramework.Security.DataEntity.Performance
 				// the reference.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Client>("MARSModel.FK_Perf_Event_Client_ClientID", "Client", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Client>("MARSModel.FK_Perf_Event_Client_ClientID", "Client", value);
 				}
 			}
 		}
 		/// <summary>
 		/// There are no comments for Mode in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Mode_ModeID", "Mode")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Mode_ModeID", "Mode")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -447,11 +447,11 @@ namespace MarsFramework.Security.DataEntity.Performance
 			{
 				// Returns null when no Mode is present in the relationship, even though ModeID
 				// itself is non-nullable.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Mode>("MARSModel.FK_Perf_Event_Mode_ModeID", "Mode").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Mode>("MARSModel.FK_Perf_Event_Mode_ModeID", "Mode").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Mode>("MARSModel.FK_Perf_Event_Mode_ModeID", "Mode").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Mode>("MARSModel.FK_Perf_Event_Mode_ModeID", "Mode").Value = value;
 			}
 		}
 		/// <summary>
@@ -459,25 +459,25 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.BrowsableAttribute(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<global::MarsFramework.Security.DataEntity.Performance.Mode> ModeReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::MarsFramework.Security.DataEntity.Performance.Mode> ModeReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Mode>("MARSModel.FK_Perf_Event_Mode_ModeID", "Mode");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Mode>("MARSModel.FK_Perf_Event_Mode_ModeID", "Mode");
 			}
 			set
 			{
 				// As with ClientReference, a null assignment is ignored.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Mode>("MARSModel.FK_Perf_Event_Mode_ModeID", "Mode", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Mode>("MARSModel.FK_Perf_Event_Mode_ModeID", "Mode", value);
 				}
 			}
 		}
 		/// <summary>
 		/// There are no comments for Service in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Service_ServiceID", "Service")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Service_ServiceID", "Service")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -487,11 +487,11 @@ namespace MarsFramework.Security.DataEntity.Performance
 			{
 				// Returns null when no Service is present. ServiceID keeps its own value either
 				// way.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Event_Service_ServiceID", "Service").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Event_Service_ServiceID", "Service").Value;
 			}
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Event_Service_ServiceID", "Service").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Event_Service_ServiceID", "Service").Value = value;
 			}
 		}
 		/// <summary>
@@ -499,18 +499,18 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.BrowsableAttribute(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<global::MarsFramework.Security.DataEntity.Performance.Service> ServiceReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::MarsFramework.Security.DataEntity.Performance.Service> ServiceReference
 		{
 			get
 			{
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Event_Service_ServiceID", "Service");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Event_Service_ServiceID", "Service");
 			}
 			set
 			{
 				// A null assignment is ignored here as well.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Event_Service_ServiceID", "Service", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Event_Service_ServiceID", "Service", value);
 				}
 			}
 		}

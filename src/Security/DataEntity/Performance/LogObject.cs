@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace MarsFramework.Security.DataEntity.Performance
 {
@@ -9,10 +9,10 @@ namespace MarsFramework.Security.DataEntity.Performance
 	/// <summary>
 	/// There are no comments for MarsFramework.Security.DataEntity.Performance.Log in the schema.
 	/// </summary>
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Log")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Log")]
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
 	[global::System.Serializable()]
-	public partial class Log : global::System.Data.Objects.DataClasses.EntityObject
+	public partial class Log : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		/// <summary>
 		/// Create a new Log object.
@@ -39,7 +39,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for LogID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Int32 LogID
 		{
@@ -77,7 +77,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for EnteredDate in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.DateTime EnteredDate
 		{
@@ -103,7 +103,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for TransactionId in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String TransactionId
 		{
@@ -129,7 +129,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for EventID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String EventID
 		{
@@ -155,7 +155,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for MethodTraceId in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Nullable<global::System.Guid> MethodTraceId
 		{
@@ -180,7 +180,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ServiceID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Int32 ServiceID
 		{
@@ -206,7 +206,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ServiceName in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String ServiceName
 		{
@@ -232,7 +232,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for MethodName in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String MethodName
 		{
@@ -258,7 +258,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Priority in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public Nullable<global::System.Int32> Priority
 		{
@@ -283,7 +283,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Severity in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String Severity
 		{
@@ -308,7 +308,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Title in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String Title
 		{
@@ -332,7 +332,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for AppDomainName in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String AppDomainName
 		{
@@ -356,7 +356,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ProcessID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String ProcessID
 		{
@@ -381,7 +381,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ProcessName in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String ProcessName
 		{
@@ -405,7 +405,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ThreadName in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String ThreadName
 		{
@@ -429,7 +429,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Win32ThreadId in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String Win32ThreadId
 		{
@@ -454,7 +454,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Message in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String Message
 		{
@@ -479,7 +479,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ContextData in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String ContextData
 		{
@@ -504,7 +504,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ClientName in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String ClientName
 		{
@@ -528,7 +528,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for StackTrace in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String StackTrace
 		{
@@ -555,7 +555,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Service in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Log_Service_ServiceID", "Service")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Log_Service_ServiceID", "Service")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -566,12 +566,12 @@ namespace MarsFramework.Security.DataEntity.Performance
 			get
 			{
 				// Returns null when no Service is present in the relationship.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Log_Service_ServiceID", "Service").Value;
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Log_Service_ServiceID", "Service").Value;
 			}
 			// Assigning null removes the relationship to the current Service.
 			set
 			{
-				((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Log_Service_ServiceID", "Service").Value = value;
+				((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Log_Service_ServiceID", "Service").Value = value;
 			}
 		}
 		/// <summary>
@@ -579,13 +579,13 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// </summary>
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		[global::System.ComponentModel.BrowsableAttribute(false)]
-		public global::System.Data.Objects.DataClasses.EntityReference<global::MarsFramework.Security.DataEntity.Performance.Service> ServiceReference
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::MarsFramework.Security.DataEntity.Performance.Service> ServiceReference
 		{
 			get
 			{
 				// Returns the EntityReference object itself, which is created on first access. It
 				// can be loaded or inspected even while Service is null.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Log_Service_ServiceID", "Service");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Log_Service_ServiceID", "Service");
 			}
 			set
 			{
@@ -594,7 +594,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 				// serializers rebuild the object.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Log_Service_ServiceID", "Service", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::MarsFramework.Security.DataEntity.Performance.Service>("MARSModel.FK_Perf_Log_Service_ServiceID", "Service", value);
 				}
 			}
 		}

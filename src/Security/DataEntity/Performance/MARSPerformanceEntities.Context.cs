@@ -1,7 +1,7 @@
 namespace MarsFramework.Security.DataEntity.Performance
 {
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
     
     /// <summary>
     /// Object context over the MARSPerformanceEntities entity container. Every constructor passes

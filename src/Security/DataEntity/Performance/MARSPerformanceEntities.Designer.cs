@@ -6,9 +6,9 @@ namespace MarsFramework.Security.DataEntity.Performance
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Application")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Application")]
     [global::System.Serializable()]
-    public class Application : global::System.Data.Objects.DataClasses.EntityObject
+    public class Application : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -34,7 +34,7 @@ namespace MarsFramework.Security.DataEntity.Performance
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 ApplicationID
         {
             get
@@ -46,7 +46,7 @@ namespace MarsFramework.Security.DataEntity.Performance
                 if (_ApplicationID != value)
                 {
                     this.ReportPropertyChanging("ApplicationID");
-                    _ApplicationID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ApplicationID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("ApplicationID");
                 }
             }
@@ -57,7 +57,7 @@ namespace MarsFramework.Security.DataEntity.Performance
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String ApplicationName
         {
             get
@@ -67,7 +67,7 @@ namespace MarsFramework.Security.DataEntity.Performance
             set
             {
                 this.ReportPropertyChanging("ApplicationName");
-                _ApplicationName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ApplicationName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("ApplicationName");
             }
         }
@@ -77,7 +77,7 @@ namespace MarsFramework.Security.DataEntity.Performance
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ApplicationDescription
         {
             get
@@ -87,7 +87,7 @@ namespace MarsFramework.Security.DataEntity.Performance
             set
             {
                 this.ReportPropertyChanging("ApplicationDescription");
-                _ApplicationDescription = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ApplicationDescription = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("ApplicationDescription");
             }
         }
@@ -97,7 +97,7 @@ namespace MarsFramework.Security.DataEntity.Performance
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 DomainID
         {
             get
@@ -107,7 +107,7 @@ namespace MarsFramework.Security.DataEntity.Performance
             set
             {
                 this.ReportPropertyChanging("DomainID");
-                _DomainID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DomainID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DomainID");
             }
         }
@@ -123,16 +123,16 @@ namespace MarsFramework.Security.DataEntity.Performance
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Application_Domain_DomainID", "OwningDomain")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Application_Domain_DomainID", "OwningDomain")]
         public OwningDomain OwningDomain
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OwningDomain>("MARSModel.FK_Perf_Application_Domain_DomainID", "OwningDomain").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OwningDomain>("MARSModel.FK_Perf_Application_Domain_DomainID", "OwningDomain").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OwningDomain>("MARSModel.FK_Perf_Application_Domain_DomainID", "OwningDomain").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OwningDomain>("MARSModel.FK_Perf_Application_Domain_DomainID", "OwningDomain").Value = value;
             }
         }
         /// <summary>
@@ -140,17 +140,17 @@ namespace MarsFramework.Security.DataEntity.Performance
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<OwningDomain> OwningDomainReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<OwningDomain> OwningDomainReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OwningDomain>("MARSModel.FK_Perf_Application_Domain_DomainID", "OwningDomain");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OwningDomain>("MARSModel.FK_Perf_Application_Domain_DomainID", "OwningDomain");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<OwningDomain>("MARSModel.FK_Perf_Application_Domain_DomainID", "OwningDomain", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<OwningDomain>("MARSModel.FK_Perf_Application_Domain_DomainID", "OwningDomain", value);
                 }
             }
         }
@@ -161,18 +161,18 @@ namespace MarsFramework.Security.DataEntity.Performance
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Service_Application_ApplicationID", "Service")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Service> Services
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Service_Application_ApplicationID", "Service")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Service> Services
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Service>("MARSModel.FK_Perf_Service_Application_ApplicationID", "Service");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Service>("MARSModel.FK_Perf_Service_Application_ApplicationID", "Service");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Service>("MARSModel.FK_Perf_Service_Application_ApplicationID", "Service", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Service>("MARSModel.FK_Perf_Service_Application_ApplicationID", "Service", value);
                 }
             }
         }
@@ -184,9 +184,9 @@ namespace MarsFramework.Security.DataEntity.Performance
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Client")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Client")]
     [global::System.Serializable()]
-    public class Client : global::System.Data.Objects.DataClasses.EntityObject
+    public class Client : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -209,7 +209,7 @@ namespace MarsFramework.Security.DataEntity.Performance
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int32 ClientID
         {
             get
@@ -221,7 +221,7 @@ namespace MarsFramework.Security.DataEntity.Performance
                 if (_ClientID != value)
                 {
                     this.ReportPropertyChanging("ClientID");
-                    _ClientID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ClientID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("ClientID");
                 }
             }
@@ -232,7 +232,7 @@ namespace MarsFramework.Security.DataEntity.Performance
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String ClientName
         {
             get
@@ -242,7 +242,7 @@ namespace MarsFramework.Security.DataEntity.Performance
             set
             {
                 this.ReportPropertyChanging("ClientName");
-                _ClientName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ClientName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("ClientName");
             }
         }
@@ -252,7 +252,7 @@ namespace MarsFramework.Security.DataEntity.Performance
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> ClientParentID
         {
             get
@@ -262,7 +262,7 @@ namespace MarsFramework.Security.DataEntity.Performance
             set
             {
                 this.ReportPropertyChanging("ClientParentID");
-                _ClientParentID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ClientParentID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ClientParentID");
             }
         }
@@ -278,18 +278,18 @@ namespace MarsFramework.Security.DataEntity.Performance
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Client_ClientID", "Event")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Event> Events
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Client_ClientID", "Event")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Event> Events
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Event>("MARSModel.FK_Perf_Event_Client_ClientID", "Event");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Event>("MARSModel.FK_Perf_Event_Client_ClientID", "Event");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Event>("MARSModel.FK_Perf_Event_Client_ClientID", "Event", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Event>("MARSModel.FK_Perf_Event_Client_ClientID", "Event", value);
                 }
             }
         }

@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace MarsFramework.Security.DataEntity.Performance
 {
@@ -9,10 +9,10 @@ namespace MarsFramework.Security.DataEntity.Performance
 	/// <summary>
 	/// There are no comments for MarsFramework.Security.DataEntity.Performance.Mode in the schema.
 	/// </summary>
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Mode")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="Mode")]
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
 	[global::System.Serializable()]
-	public partial class Mode : global::System.Data.Objects.DataClasses.EntityObject
+	public partial class Mode : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		/// <summary>
 		/// Create a new Mode object.
@@ -32,7 +32,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ModeID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Int32 ModeID
 		{
@@ -61,7 +61,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ModeName in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String ModeName
 		{
@@ -85,7 +85,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ModeCode in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String ModeCode
 		{
@@ -111,7 +111,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for ModeDescription in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String ModeDescription
 		{
@@ -138,18 +138,18 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Events in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Mode_ModeID", "Event")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Event_Mode_ModeID", "Event")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityCollection<global::MarsFramework.Security.DataEntity.Performance.Event> Events
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::MarsFramework.Security.DataEntity.Performance.Event> Events
 		{
 			get
 			{
 				// This is never null, because the relationship manager creates an empty collection
 				// on first access. The collection holds only the Events attached or loaded into
 				// it.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::MarsFramework.Security.DataEntity.Performance.Event>("MARSModel.FK_Perf_Event_Mode_ModeID", "Event");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::MarsFramework.Security.DataEntity.Performance.Event>("MARSModel.FK_Perf_Event_Mode_ModeID", "Event");
 			}
 			set
 			{
@@ -157,7 +157,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 				// InitializeRelatedCollection, as serializers do when restoring it.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::MarsFramework.Security.DataEntity.Performance.Event>("MARSModel.FK_Perf_Event_Mode_ModeID", "Event", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::MarsFramework.Security.DataEntity.Performance.Event>("MARSModel.FK_Perf_Event_Mode_ModeID", "Event", value);
 				}
 			}
 		}

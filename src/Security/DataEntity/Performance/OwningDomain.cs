@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace MarsFramework.Security.DataEntity.Performance
 {
@@ -9,10 +9,10 @@ namespace MarsFramework.Security.DataEntity.Performance
 	/// <summary>
 	/// There are no comments for MarsFramework.Security.DataEntity.Performance.OwningDomain in the schema.
 	/// </summary>
-	[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="OwningDomain")]
+	[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="MARSModel", Name="OwningDomain")]
 	[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
 	[global::System.Serializable()]
-	public partial class OwningDomain : global::System.Data.Objects.DataClasses.EntityObject
+	public partial class OwningDomain : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 	{
 		/// <summary>
 		/// Create a new OwningDomain object.
@@ -32,7 +32,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for DomainID in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.Int32 DomainID
 		{
@@ -61,7 +61,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for DomainName in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String DomainName
 		{
@@ -86,7 +86,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for OwnerName in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
 		public global::System.String OwnerName
 		{
@@ -113,17 +113,17 @@ namespace MarsFramework.Security.DataEntity.Performance
 		/// <summary>
 		/// There are no comments for Applications in the schema.
 		/// </summary>
-		[global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Application_Domain_DomainID", "Application")]
+		[global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("MARSModel", "FK_Perf_Application_Domain_DomainID", "Application")]
 		[global::System.Xml.Serialization.XmlIgnoreAttribute()]
 		[global::System.Xml.Serialization.SoapIgnoreAttribute()]
 		[global::System.Runtime.Serialization.DataMemberAttribute()]
-		public global::System.Data.Objects.DataClasses.EntityCollection<global::MarsFramework.Security.DataEntity.Performance.Application> Applications
+		public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::MarsFramework.Security.DataEntity.Performance.Application> Applications
 		{
 			get
 			{
 				// This is never null, because an empty collection is created on first access. It
 				// holds only the Applications attached or loaded into it.
-				return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::MarsFramework.Security.DataEntity.Performance.Application>("MARSModel.FK_Perf_Application_Domain_DomainID", "Application");
+				return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::MarsFramework.Security.DataEntity.Performance.Application>("MARSModel.FK_Perf_Application_Domain_DomainID", "Application");
 			}
 			set
 			{
@@ -131,7 +131,7 @@ namespace MarsFramework.Security.DataEntity.Performance
 				// InitializeRelatedCollection so serializers can restore it.
 				if ((value != null))
 				{
-					((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::MarsFramework.Security.DataEntity.Performance.Application>("MARSModel.FK_Perf_Application_Domain_DomainID", "Application", value);
+					((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::MarsFramework.Security.DataEntity.Performance.Application>("MARSModel.FK_Perf_Application_Domain_DomainID", "Application", value);
 				}
 			}
 		}
