@@ -4,6 +4,7 @@ using MarsFramework.Interfaces;
 using MarsFramework.Logging;
 using MarsFramework.Framework;
 using MarsFramework.Security.DataEntity.Performance;
+using Mode = MarsFramework.Framework.Mode;
 
 namespace MarsFramework
 {

@@ -5,10 +5,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using MarsFramework.Interfaces;
 using Microsoft.Practices.EnterpriseLibrary.Logging;
-using MarsFramework.Extensions.Extension;
-using MarsFramework.Exceptions;
-using MarsFramework.Database.StoredProcedures;
-using MarsFramework.Constants;
+using MarsFramework.Entities;
 using MarsFramework.Security;
 
 

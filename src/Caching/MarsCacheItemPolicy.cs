@@ -18,6 +18,11 @@ namespace MarsFramework.Caching
         }
 
 
+        object ICacheItemPolicy.MemberwiseClone()
+        {
+            return this.MemberwiseClone();
+        }
+
         public DateTimeOffset GetAbsoluteExpiration()
         {
             return base.AbsoluteExpiration;

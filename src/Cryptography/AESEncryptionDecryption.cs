@@ -30,9 +30,9 @@ namespace MarsFramework.Cryptography
         }
 
         private static string EncodedAesKey =
-        "AES_KEY_PLACEHOLDER";
+        "3mgn8QYe0+2fpTAWf26euoxYxMwHU2JKZ8ILoONfKSY=";
         private static string EncodedAesVector =
-        "AES_IV_PLACEHOLDER";
+        "JebHDJ9NobqSpEgpSeCfjQ==";
 
         /// <summary>
         /// Method to encrypt data using AES.

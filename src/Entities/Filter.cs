@@ -22,7 +22,7 @@ namespace MarsFramework.Entities
         /// Constructor used for deserialization of the object
         /// </summary>
         /// <param name="info">contains the object serialized data</param>
-        public Filter(SerializationInfo info)
+        public Filter(SerializationInfo info, StreamingContext context)
         {
             if(info == null) throw new ArgumentNullException("info");
 

@@ -48,11 +48,11 @@ namespace MarsFramework.Processors
 
                 if (request.Header.Application != null)
                 {
-                    request.Header.Application.ClientAttributes = principal.ClientAttributes;
+                    request.Header.Application.ClientAttributes = principal.ClientAttributes.ToList();
                 }
                 else
                 {
-                    request.Header.Application = new ApplicationData(principal.ClientAttributes);
+                    request.Header.Application = new ApplicationData(principal.ClientAttributes.ToList());
                 }
 
                 //map application specific information in header to filters

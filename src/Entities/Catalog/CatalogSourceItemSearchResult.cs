@@ -1,3 +1,4 @@
+using Obvifen.MMS.Entities.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;

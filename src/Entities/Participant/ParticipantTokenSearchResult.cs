@@ -1,3 +1,4 @@
+using Obvifen.MMS.Entities.Core;
 using System;
 
 namespace MarsFramework.Entities.Participant

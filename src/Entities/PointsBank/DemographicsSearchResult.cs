@@ -1,3 +1,4 @@
+using Obvifen.MMS.Entities.Core;
 namespace MarsFramework.Entities.PointsBank
 {
     using System;

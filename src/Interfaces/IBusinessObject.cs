@@ -1,0 +1,6 @@
+namespace MarsFramework.Interfaces
+{
+    public interface IBusinessObject
+    {
+    }
+}

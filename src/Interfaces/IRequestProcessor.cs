@@ -1,0 +1,7 @@
+namespace MarsFramework.Interfaces
+{
+    public interface IRequestProcessor
+    {
+        IServiceResponse ProcessRequest(IServiceRequest request);
+    }
+}

@@ -1,0 +1,8 @@
+namespace MarsFramework.Security
+{
+    public interface IIdentityProvider
+    {
+        bool AuthenticateUser(string userName, string password);
+        string Authority { get; }
+    }
+}
