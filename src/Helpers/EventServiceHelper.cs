@@ -419,7 +419,7 @@ namespace MarsFramework.Helpers
                     XML.Serialize(sw, objToSerialize, xmlNamespaces);
                     requestMessage = sw.ToString();
 
-                    requestMessage = requestMessage.Substring(41);
+                    requestMessage = requestMessage.Substring(39 + Environment.NewLine.Length);
                 }
             }
             catch

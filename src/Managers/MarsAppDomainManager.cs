@@ -2,12 +2,19 @@ namespace MarsFramework.Managers
 {
 	using System;
 	using System.Collections.Generic;
+	using System.Threading;
 
 	/// <summary>
-	/// Creates the app domains that types are loaded into, and unloads them again by friendly name.
+	/// Creates the app domains that types and processors are loaded into, and unloads them again by
+	/// friendly name. A domain it creates is handed this manager, so code running inside that domain
+	/// (ProcessorBase.Dispose) reaches the manager that can unload it.
 	/// </summary>
-	public class MarsAppDomainManager
+	public class MarsAppDomainManager : MarshalByRefObject
 	{
+		private const string ManagerKey = "MarsAppDomainManager";
+
+		private static readonly TimeSpan UnloadDelay = TimeSpan.FromMilliseconds(500);
+
 		private static MarsAppDomainManager instance;
 
 		private readonly Dictionary<string, AppDomain> domains = new Dictionary<string, AppDomain>();
@@ -20,7 +27,7 @@ namespace MarsFramework.Managers
 		{
 			if (instance == null)
 			{
-				instance = new MarsAppDomainManager();
+				instance = AppDomain.CurrentDomain.GetData(ManagerKey) as MarsAppDomainManager ?? new MarsAppDomainManager();
 			}
 
 			return instance;
@@ -32,6 +39,7 @@ namespace MarsFramework.Managers
 		public AppDomain CreateAppDomain()
 		{
 			AppDomain domain = AppDomain.CreateDomain("MarsDomain-" + Guid.NewGuid(), null, AppDomain.CurrentDomain.SetupInformation);
+			domain.SetData(ManagerKey, this);
 			lock (domains)
 			{
 				domains.Add(domain.FriendlyName, domain);
@@ -42,6 +50,8 @@ namespace MarsFramework.Managers
 
 		/// <summary>
 		/// Unloads the domain of that name if this manager created it; any other name is left alone.
+		/// The caller may be running inside that domain (ProcessorBase.Dispose), and unloading aborts
+		/// every call still in it, so the unload runs on a pool thread a moment after the call.
 		/// </summary>
 		public void RemoveDomain(string friendlyName)
 		{
@@ -56,7 +66,16 @@ namespace MarsFramework.Managers
 				domains.Remove(friendlyName);
 			}
 
-			AppDomain.Unload(domain);
+			ThreadPool.QueueUserWorkItem(state =>
+			{
+				Thread.Sleep(UnloadDelay);
+				AppDomain.Unload(domain);
+			});
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
 		}
 	}
 }

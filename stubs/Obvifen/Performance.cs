@@ -2,6 +2,7 @@
 // event, its severity and the log entry that MarsFramework posts to the event service.
 using System;
 using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
 using Obvifen.MMS.Entities.Performance;
 using Obvifen.MMS.Entities.Performance.Interfaces;
 
@@ -26,19 +27,24 @@ namespace Obvifen.MMS.Entities.Performance
     }
 
     [Serializable]
+    [DataContract]
     public class MMSEvent : IEvent
     {
+        [DataMember]
         public string ClientName { get; set; }
+        [DataMember]
         public string EventID { get; set; }
+        [DataMember]
         public int ServiceID { get; set; }
+        [DataMember]
         public string TransactionID { get; set; }
+        [DataMember]
         public string TrackingIPAddress { get; set; }
     }
 }
 
 namespace Obvifen.MMS.Entities.Common
 {
-    [Serializable]
     public class NameValueParameter
     {
         public string parameterName { get; set; }

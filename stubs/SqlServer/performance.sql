@@ -67,13 +67,13 @@ CREATE TABLE dbo."Service" (
   "ServiceParentID" integer,
   "ServiceCode" text
 );
--- The log procedure that MARSDBListener calls, with the listener's parameters in its order.
-CREATE FUNCTION dbo.WriteLog(eventID integer, priority integer, severity text, title text, "timestamp" timestamp,
-  machineName text, AppDomainName text, ProcessID text, ProcessName text, ThreadName text, Win32ThreadId text,
-  message text, formattedmessage text, OUT LogId integer) AS $$
+-- The log procedure that MARSDBListener calls, with the listener's parameters and names in its order.
+CREATE FUNCTION dbo.WriteLog("eventID" integer, priority integer, severity text, title text, "timestamp" timestamp,
+  "machineName" text, "AppDomainName" text, "ProcessID" text, "ProcessName" text, "ThreadName" text,
+  "Win32ThreadId" text, message text, formattedmessage text, OUT "LogId" integer) AS $$
   INSERT INTO dbo."Log"("EnteredDate", "TransactionId", "EventID", "ServiceID", "MethodName", "Priority", "Severity",
     "Title", "AppDomainName", "ProcessID", "ProcessName", "ThreadName", "Win32ThreadId", "Message")
-  VALUES ("timestamp", '', eventID::text, 0, '', priority, severity, title, AppDomainName, ProcessID, ProcessName,
-    ThreadName, Win32ThreadId, message)
+  VALUES ("timestamp", '', "eventID"::text, 0, '', priority, severity, title, "AppDomainName", "ProcessID",
+    "ProcessName", "ThreadName", "Win32ThreadId", message)
   RETURNING "LogID";
 $$ LANGUAGE sql;
