@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -10,9 +11,9 @@ using Obvifen.MMS.Entities.Performance;
 namespace MarsFramework.Interception
 {
     /// <summary>
-    /// Gives every operation of the service an inspector that fills the header's ServiceEvent of a
+    /// Gives every operation of the service an invoker that fills the header's ServiceEvent of a
     /// received request (the service class, the operation and the caller's address), since that
-    /// event does not cross the wire.
+    /// event does not cross the wire, before the operation runs.
     /// </summary>
     public class MessageDiagnosticsServiceBehavior : IServiceBehavior
     {
@@ -25,7 +26,7 @@ namespace MarsFramework.Interception
             foreach (ChannelDispatcher channelDispatcher in serviceHostBase.ChannelDispatchers)
                 foreach (EndpointDispatcher endpointDispatcher in channelDispatcher.Endpoints)
                     foreach (DispatchOperation operation in endpointDispatcher.DispatchRuntime.Operations)
-                        operation.ParameterInspectors.Add(new MessageDiagnosticsInspector(serviceDescription.ServiceType.Name));
+                        operation.Invoker = new MessageDiagnosticsInvoker(operation.Invoker, serviceDescription.ServiceType.Name, operation.Name);
         }
 
         public void Validate(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
@@ -33,23 +34,37 @@ namespace MarsFramework.Interception
         }
     }
 
-    public class MessageDiagnosticsInspector : IParameterInspector
+    public class MessageDiagnosticsInvoker : IOperationInvoker
     {
+        private readonly IOperationInvoker invoker;
         private readonly string className;
+        private readonly string serviceName;
 
-        public MessageDiagnosticsInspector(string className)
+        public MessageDiagnosticsInvoker(IOperationInvoker invoker, string className, string serviceName)
         {
+            this.invoker = invoker;
             this.className = className;
+            this.serviceName = serviceName;
         }
 
-        public object BeforeCall(string operationName, object[] inputs)
+        public bool IsSynchronous
+        {
+            get { return invoker.IsSynchronous; }
+        }
+
+        public object[] AllocateInputs()
+        {
+            return invoker.AllocateInputs();
+        }
+
+        public object Invoke(object instance, object[] inputs, out object[] outputs)
         {
             foreach (object input in inputs)
             {
                 IServiceRequest request = input as IServiceRequest;
                 if (request != null && request.Header != null)
                 {
-                    MarsEvent serviceEvent = new MarsEvent() { ClassName = className, ServiceName = operationName, mmsEvent = new MMSEvent() };
+                    MarsEvent serviceEvent = new MarsEvent() { ClassName = className, ServiceName = serviceName, mmsEvent = new MMSEvent() };
                     RemoteEndpointMessageProperty caller = OperationContext.Current == null ? null
                         : OperationContext.Current.IncomingMessageProperties[RemoteEndpointMessageProperty.Name] as RemoteEndpointMessageProperty;
                     if (caller != null)
@@ -57,11 +72,17 @@ namespace MarsFramework.Interception
                     request.Header.ServiceEvent = serviceEvent;
                 }
             }
-            return null;
+            return invoker.Invoke(instance, inputs, out outputs);
         }
 
-        public void AfterCall(string operationName, object[] outputs, object returnValue, object correlationState)
+        public IAsyncResult InvokeBegin(object instance, object[] inputs, AsyncCallback callback, object state)
         {
+            return invoker.InvokeBegin(instance, inputs, callback, state);
+        }
+
+        public object InvokeEnd(object instance, out object[] outputs, IAsyncResult result)
+        {
+            return invoker.InvokeEnd(instance, out outputs, result);
         }
     }
 }
