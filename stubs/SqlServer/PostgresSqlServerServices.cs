@@ -71,7 +71,7 @@ namespace SqlServerStandIn
             return char.IsDigit(name[0]) ? "p" + name : name;
         }
 
-        public static string Translate(string sql)
+        private static string Translate(string sql)
         {
             sql = Regex.Replace(sql, @"^INSERT \[", "INSERT INTO [");
             sql = Regex.Replace(sql, @"\s*SELECT (.*?)\s+FROM \S+\s+WHERE @@ROWCOUNT > 0 AND .*? = scope_identity\(\)", " RETURNING $1", RegexOptions.Singleline);
