@@ -88,7 +88,7 @@ namespace MarsFramework.Helpers
                 // read.
                 var domain = Mdm.CreateAppDomain();
 
-                object typeInstance =   domain.CreateInstanceAndUnwrap(
+                object typeInstance =   domain.CreateInstanceFromAndUnwrap(
                     assemblyFileFullPath,
                     classToLoad);
 

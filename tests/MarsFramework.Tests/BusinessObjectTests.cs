@@ -44,7 +44,7 @@ namespace MarsFramework.Tests
         [Fact]
         public void GetTypeFromTargetAssembly_LoadsTheTypeInAnotherDomain()
         {
-            Type type = FastObjectLoadContainer.GetTypeFromTargetAssembly(typeof(SampleBusinessObject).Assembly.FullName, typeof(SampleBusinessObject).FullName);
+            Type type = FastObjectLoadContainer.GetTypeFromTargetAssembly(typeof(SampleBusinessObject).Assembly.Location, typeof(SampleBusinessObject).FullName);
 
             Assert.Equal(typeof(SampleBusinessObject), type);
         }
