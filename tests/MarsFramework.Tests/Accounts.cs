@@ -31,7 +31,6 @@ namespace MarsFramework.Tests
         /// </summary>
         public static Identity Identity(string name, string password, Client client)
         {
-            HashHelper.SetHashProvider("HashProvider");
             var identity = Security.DataEntity.Identity.CreateIdentity(0, name, "First", "Last", HashHelper.CreateHash(name.ToUpper() + password), 0, false);
             identity.UserName = name;
             identity.ClientId = client == null ? (int?)null : client.ClientID;

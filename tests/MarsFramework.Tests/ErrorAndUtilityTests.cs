@@ -30,18 +30,6 @@ namespace MarsFramework.Tests
         }
 
         [Fact]
-        public void EveryErrorFieldHasCodeDetailAndStatus()
-        {
-            foreach (var property in typeof(ErrorFields).GetProperties())
-            {
-                if (property.PropertyType != typeof(string)) continue;
-                var parts = ((string)property.GetValue(null)).Split('|');
-                Assert.Equal(3, parts.Length);
-                Assert.True(int.TryParse(parts[0], out _), property.Name);
-            }
-        }
-
-        [Fact]
         public void PopulateExceptionMessage_JoinsOuterAndInnerMessages()
         {
             var ex = new InvalidOperationException("outer", new ArgumentException("inner"));

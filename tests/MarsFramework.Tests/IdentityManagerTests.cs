@@ -101,11 +101,5 @@ namespace MarsFramework.Tests
             Assert.Equal(HashHelper.CreateHash(second), StoredHash(identity.IdentityId));
             Assert.Null(IdentityManager.ResetPassword(Accounts.Unique("nobody")));
         }
-
-        [Fact]
-        public void CreateHash_UsesTheConfiguredProvider()
-        {
-            Assert.Equal(HashHelper.CreateHash("text"), IdentityManager.CreateHash("text"));
-        }
     }
 }

@@ -122,8 +122,10 @@ namespace MarsFramework.Tests
         [Fact]
         public void Process_RefusesAMissingPasswordAWrongOneAndAnUnknownAccount()
         {
-            Assert.Equal("MISSING_AUTHMEMBER", client.Process(Request(member, "")).Status.StatusMessage);
-            Assert.Equal("Password: Password must not be empty.\n", client.Process(Request(member, "")).Status.DetailedMessage[0]);
+            var missing = client.Process(Request(member, "")).Status;
+
+            Assert.Equal("MISSING_AUTHMEMBER", missing.StatusMessage);
+            Assert.Equal("Password: Password must not be empty.\n", missing.DetailedMessage[0]);
             Assert.Equal("AUTHENTICATION_FAILURE", client.Process(Request(member, "wrong")).Status.StatusMessage);
             Assert.Equal("AUTHENTICATION_FAILURE", client.Process(Request(Accounts.Unique("nobody"), "secret")).Status.StatusMessage);
         }

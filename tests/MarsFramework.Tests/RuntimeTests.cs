@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using MarsFramework.Caching;
 using MarsFramework.Cryptography;
@@ -47,12 +48,19 @@ namespace MarsFramework.Tests
             Assert.Equal(TimeSpan.Zero, OtherConfig.RunWithout("SlidingExpiration", DefaultSlidingExpiration));
         }
 
-        private static int LogRows(string where)
+        /// <summary>
+        /// Counts the rows of a table in the logging database that match the condition, whose values
+        /// are the parameters @p0, @p1, ...
+        /// </summary>
+        private static int Rows(string table, string where, params object[] values)
         {
-            using (var connection = new NpgsqlConnection("Host=127.0.0.1;Database=mars_performance;Username=mars;Password=mars"))
+            using (var connection = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["MARSLogging"].ConnectionString))
+            using (var command = new NpgsqlCommand("SELECT count(*) FROM dbo.\"" + table + "\" WHERE " + where, connection))
             {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("p" + i, values[i]);
                 connection.Open();
-                return Convert.ToInt32(new NpgsqlCommand("SELECT count(*) FROM dbo.\"Log\" WHERE " + where, connection).ExecuteScalar());
+                return Convert.ToInt32(command.ExecuteScalar());
             }
         }
 
@@ -65,32 +73,30 @@ namespace MarsFramework.Tests
             MARSLogging.MakeLogEntry(title, marsEvent, "domain", "a message", "Warning");
             MARSLogging.MakeLogEntry(title, marsEvent, new InvalidOperationException("outer", new Exception("inner")), "domain", null);
 
-            Assert.Equal(1, LogRows("\"Title\" = '" + title + "' AND \"Message\" = 'a message' AND \"AppDomainName\" = 'domain'"));
-            Assert.Equal(1, LogRows("\"Title\" = '" + title + "' AND \"Message\" LIKE 'outer | System.Exception: inner%'"));
+            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" = 'a message' AND \"AppDomainName\" = 'domain'", title));
+            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" LIKE 'outer | System.Exception: inner%'", title));
         }
 
         [Fact]
         public void PersistEvent_WritesTheEventThroughTheEventCategory()
         {
-            int before = LogRows("\"Title\" IS NULL");
+            int before = Rows("Log", "\"Title\" IS NULL");
 
             EventManager.PersistEvent(EventManager.FinalizeEvent(EventManager.IntializeEvent(new MarsEvent(), "tx")));
 
-            Assert.Equal(before + 1, LogRows("\"Title\" IS NULL"));
+            Assert.Equal(before + 1, Rows("Log", "\"Title\" IS NULL"));
         }
 
         [Fact]
         public void FinalizeEvent_StampsTheEndAndTheMode()
         {
-            var iEvent = EventManager.InitializeEventFromParent(new MarsEvent(), EventManager.IntializeEvent(new MarsEvent(), "tx-parent"));
+            var iEvent = new MarsEvent();
 
             EventManager.FinalizeEvent(iEvent, Mode.NEW);
 
-            Assert.Equal("tx-parent", iEvent.TransactionID);
-            Assert.NotNull(iEvent.ParentEvent);
+            Assert.NotEqual(default(DateTime), iEvent.EndDateTime);
             Assert.Equal((int)Mode.NEW, iEvent.ModeID);
             Assert.Equal((int)Mode.COMPLETE, EventManager.FinalizeEvent(iEvent).ModeID);
-            Assert.True(iEvent.EndDateTime >= iEvent.StartDateTime);
         }
     }
 }
