@@ -1,5 +1,5 @@
-using Obvifen.MMS.Entities.Core;
 using System;
+using Obvifen.MMS.Entities.Core;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,7 +1,7 @@
-using Obvifen.MMS.Entities.Core;
 namespace MarsFramework.Entities.PointsBank
 {
     using System;
+    using Obvifen.MMS.Entities.Core;
     using System.Xml.Serialization;
     using MarsFramework.Entities.Participant;
     
