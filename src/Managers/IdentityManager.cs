@@ -255,9 +255,9 @@ namespace MarsFramework.Managers
 					// must pass that client's rule.
 					if (client != null && ClientRegexManager.ValidateToken(token, client.ClientName))
 					{
-						// The new hash covers userName plus token, so the caller passes the raw
-						// token only.
-						identity.Password = HashHelper.CreateHash(userName + token);
+						// The new hash covers the upper-cased userName plus token, as Authenticate
+						// checks it, so the caller passes the raw token only.
+						identity.Password = HashHelper.CreateHash(userName.ToUpper() + token);
 						IdentityManager.context.SaveChanges();
 						changeToken = true;
 					}
@@ -296,16 +296,16 @@ namespace MarsFramework.Managers
 					{
 						if (ClientRegexManager.ValidateToken(token, client.ClientName))
 						{
-							// This overload hashes the token alone, unlike the user-name overload,
-							// which prefixes the name.
-							identity.Password = HashHelper.CreateHash(token);
+							// Hashed with the identity's upper-cased UserName in front, like the
+							// user-name overload.
+							identity.Password = HashHelper.CreateHash(identity.UserName.ToUpper() + token);
 							IdentityManager.context.SaveChanges();
 							changeToken = true;
 						}
 					}
 					else if (identity != null)
 					{
-						identity.Password = HashHelper.CreateHash(token);
+						identity.Password = HashHelper.CreateHash(identity.UserName.ToUpper() + token);
 						IdentityManager.context.SaveChanges();
 						changeToken = true;
 					}
@@ -358,10 +358,8 @@ namespace MarsFramework.Managers
 					if (identity != null)
 					{
 						password = IdentityManager.GenerateRandomPassword();
-						// ChangeToken prefixes the user name again, so the stored hash covers
-						// userName + userName + password, while Authenticate checks upper-cased
-						// userName + password.
-						IdentityManager.ChangeToken(userName + password, userName);
+						// ChangeToken puts the upper-cased user name in front of the password.
+						IdentityManager.ChangeToken(password, userName);
 					}
 				}
 			}

@@ -8,11 +8,6 @@ namespace MarsFramework.Tests
 {
     public class IdentityManagerTests
     {
-        private static string StoredHash(int identityId)
-        {
-            return IdentityManager.GetIdentity(identityId).Password;
-        }
-
         [Fact]
         public void Authenticate_ChecksTheStoredHashAndRefusesEmptyInput()
         {
@@ -57,18 +52,21 @@ namespace MarsFramework.Tests
         }
 
         [Fact]
-        public void ChangeToken_ByName_StoresTheHashOnlyWhenTheClientsRegexAccepts()
+        public void ChangeToken_ByName_StoresAPasswordThatAuthenticatesOnlyWhenTheClientsRegexAccepts()
         {
             var client = Accounts.Client();
             var regex = ClientRegex.CreateClientRegex(0, client.ClientID);
             regex.Regex = "^[0-9]{4}$";
             Accounts.Add(regex);
             string name = Accounts.Unique("user");
-            var identity = Accounts.Identity(name, "secret", client);
+            Accounts.Identity(name, "secret", client);
 
             Assert.False(IdentityManager.ChangeToken("12ab", name));
+            Assert.True(IdentityManager.Authenticate(name, "secret"));
             Assert.True(IdentityManager.ChangeToken("1234", name));
-            Assert.Equal(HashHelper.CreateHash(name + "1234"), StoredHash(identity.IdentityId));
+            Assert.True(IdentityManager.Authenticate(name, "1234"));
+            using (var provider = new IdentityProvider())
+                Assert.True(provider.AuthenticateUser(name, "1234"));
             Assert.False(IdentityManager.ChangeToken("1234", Accounts.Identity(Accounts.Unique("admin"), "secret", null).UserName));
         }
 
@@ -79,26 +77,24 @@ namespace MarsFramework.Tests
             var admin = Accounts.Identity(Accounts.Unique("admin"), "secret", null);
 
             Assert.True(IdentityManager.ChangeToken("anything", withoutRegex.IdentityId));
-            Assert.Equal(HashHelper.CreateHash("anything"), StoredHash(withoutRegex.IdentityId));
+            Assert.True(IdentityManager.Authenticate(withoutRegex.PAXID, "anything"));
             Assert.True(IdentityManager.ChangeToken("other", admin.IdentityId));
-            Assert.Equal(HashHelper.CreateHash("other"), StoredHash(admin.IdentityId));
+            Assert.True(IdentityManager.Authenticate(admin.PAXID, "other"));
             Assert.False(IdentityManager.ChangeToken("x", 0));
         }
 
         [Fact]
-        public void ResetPassword_ByNameAndById_StoresANewHash()
+        public void ResetPassword_ByNameAndById_StoresAPasswordThatAuthenticates()
         {
             string name = Accounts.Unique("user");
             var identity = Accounts.Identity(name, "secret", Accounts.Client());
-            string before = StoredHash(identity.IdentityId);
 
             string password = IdentityManager.ResetPassword(name);
-            string afterName = StoredHash(identity.IdentityId);
-            string second = IdentityManager.ResetPassword(identity.IdentityId);
 
             Assert.Matches("^[A-Z0-9]{8}$", password);
-            Assert.NotEqual(before, afterName);
-            Assert.Equal(HashHelper.CreateHash(second), StoredHash(identity.IdentityId));
+            Assert.True(IdentityManager.Authenticate(name, password));
+            Assert.False(IdentityManager.Authenticate(name, "secret"));
+            Assert.True(IdentityManager.Authenticate(name, IdentityManager.ResetPassword(identity.IdentityId)));
             Assert.Null(IdentityManager.ResetPassword(Accounts.Unique("nobody")));
         }
     }
