@@ -1,18 +1,22 @@
 // Stand-in for Enterprise Library Logging (not served): Logger.Write hands a LogEntry to every trace
 // listener that the loggingConfiguration section names for one of the entry's categories:
 //   <loggingConfiguration>
-//     <listeners><add name="Database" type="Namespace.Listener, Assembly" StoredProcedureName="..."/></listeners>
+//     <formatters><add name="Text" type="...Formatters.TextFormatter, ..." template="Id: {keyvalue(EventID)}"/></formatters>
+//     <listeners><add name="Database" type="Namespace.Listener, Assembly" StoredProcedureName="..." formatter="Text"/></listeners>
 //     <categorySources><add name="General" listeners="Database"/></categorySources>
 //   </loggingConfiguration>
-// Attributes other than name and type go to the listener's Attributes.
+// A listener's formatter attribute names its Formatter; attributes other than name, type and formatter
+// go to the listener's Attributes.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml;
 using Microsoft.Practices.EnterpriseLibrary.Logging.Formatters;
+using Microsoft.Practices.EnterpriseLibrary.Logging.TraceListeners;
 
 namespace Microsoft.Practices.EnterpriseLibrary.Logging
 {
@@ -79,13 +83,18 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging.Configuration
     {
         public object Create(object parent, object configContext, XmlNode section)
         {
+            var formatters = new Dictionary<string, ILogFormatter>();
+            foreach (XmlElement add in section.SelectNodes("formatters/add"))
+                formatters.Add(add.GetAttribute("name"), (ILogFormatter)Activator.CreateInstance(Type.GetType(add.GetAttribute("type"), true), add.GetAttribute("template")));
             var listeners = new Dictionary<string, TraceListener>();
             foreach (XmlElement add in section.SelectNodes("listeners/add"))
             {
                 var listener = (TraceListener)Activator.CreateInstance(Type.GetType(add.GetAttribute("type"), true));
                 listener.Name = add.GetAttribute("name");
                 foreach (XmlAttribute attribute in add.Attributes)
-                    if (attribute.Name != "name" && attribute.Name != "type")
+                    if (attribute.Name == "formatter")
+                        ((CustomTraceListener)listener).Formatter = formatters[attribute.Value];
+                    else if (attribute.Name != "name" && attribute.Name != "type")
                         listener.Attributes.Add(attribute.Name, attribute.Value);
                 listeners.Add(listener.Name, listener);
             }
@@ -102,6 +111,30 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging.Formatters
     public interface ILogFormatter
     {
         string Format(LogEntry log);
+    }
+
+    /// <summary>
+    /// Writes an entry as its template, with each {keyvalue(Name)} token replaced by the entry's
+    /// extended property Name (empty where the entry has none).
+    /// </summary>
+    public class TextFormatter : ILogFormatter
+    {
+        private static readonly Regex KeyValue = new Regex(@"\{keyvalue\(([^)]*)\)\}");
+        private readonly string template;
+
+        public TextFormatter(string template)
+        {
+            this.template = template;
+        }
+
+        public string Format(LogEntry log)
+        {
+            return KeyValue.Replace(template, token =>
+            {
+                object value;
+                return log.ExtendedProperties.TryGetValue(token.Groups[1].Value, out value) && value != null ? value.ToString() : string.Empty;
+            });
+        }
     }
 }
 

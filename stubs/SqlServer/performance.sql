@@ -67,13 +67,49 @@ CREATE TABLE dbo."Service" (
   "ServiceParentID" integer,
   "ServiceCode" text
 );
--- The log procedure that MARSDBListener calls, with the listener's parameters and names in its order.
+-- The value on the "Name: value" line of the text that a MARSDBListener's formatter writes (the
+-- templates of the loggingConfiguration section); the last line's value runs to the end of the text.
+CREATE FUNCTION dbo.FormattedValue(formatted text, name text, last boolean DEFAULT false) RETURNS text AS $$
+  SELECT CASE WHEN last THEN substring(formatted FROM '\n' || name || ': (.*)$')
+              ELSE substring(formatted FROM '(?n)^' || name || ': (.*)$') END;
+$$ LANGUAGE sql IMMUTABLE;
+-- A date as MARSLogging writes the event's dates: MM/dd/yyyy hh:mm:ss.fff tt.
+CREATE FUNCTION dbo.FormattedDate(value text) RETURNS timestamp AS $$
+  SELECT to_timestamp(value, 'MM/DD/YYYY HH12:MI:SS.MS AM')::timestamp;
+$$ LANGUAGE sql IMMUTABLE;
+-- The log procedure that MARSDBListener calls for the General category, with the listener's parameters
+-- and names in its order; the entry's extended properties come in formattedmessage.
 CREATE FUNCTION dbo.WriteLog("eventID" integer, priority integer, severity text, title text, "timestamp" timestamp,
   "machineName" text, "AppDomainName" text, "ProcessID" text, "ProcessName" text, "ThreadName" text,
   "Win32ThreadId" text, message text, formattedmessage text, OUT "LogId" integer) AS $$
-  INSERT INTO dbo."Log"("EnteredDate", "TransactionId", "EventID", "ServiceID", "MethodName", "Priority", "Severity",
-    "Title", "AppDomainName", "ProcessID", "ProcessName", "ThreadName", "Win32ThreadId", "Message")
-  VALUES ("timestamp", '', "eventID"::text, 0, '', priority, severity, title, "AppDomainName", "ProcessID",
-    "ProcessName", "ThreadName", "Win32ThreadId", message)
+  INSERT INTO dbo."Log"("EnteredDate", "TransactionId", "EventID", "MethodTraceId", "ServiceID", "MethodName",
+    "Priority", "Severity", "Title", "AppDomainName", "ProcessID", "ProcessName", "ThreadName", "Win32ThreadId",
+    "Message", "ClientName", "StackTrace")
+  VALUES ("timestamp", coalesce(dbo.FormattedValue(formattedmessage, 'TransactionID'), ''),
+    coalesce(dbo.FormattedValue(formattedmessage, 'EventID'), "eventID"::text),
+    nullif(dbo.FormattedValue(formattedmessage, 'MethodTraceId'), '')::uuid,
+    coalesce(nullif(dbo.FormattedValue(formattedmessage, 'ServiceID'), '')::integer, 0),
+    coalesce(dbo.FormattedValue(formattedmessage, 'MethodName'), ''), priority,
+    coalesce(nullif(dbo.FormattedValue(formattedmessage, 'Severity'), ''), severity), title, "AppDomainName",
+    "ProcessID", "ProcessName", "ThreadName", "Win32ThreadId", message,
+    dbo.FormattedValue(formattedmessage, 'ClientName'), dbo.FormattedValue(formattedmessage, 'StackTrace', true))
   RETURNING "LogID";
+$$ LANGUAGE sql;
+-- The event procedure that MARSDBListener calls for the Event category, with the same parameters: it
+-- writes the event of formattedmessage into dbo.Event and no Log row, so LogId is 0.
+CREATE FUNCTION dbo.WriteEvent("eventID" integer, priority integer, severity text, title text, "timestamp" timestamp,
+  "machineName" text, "AppDomainName" text, "ProcessID" text, "ProcessName" text, "ThreadName" text,
+  "Win32ThreadId" text, message text, formattedmessage text, OUT "LogId" integer) AS $$
+  INSERT INTO dbo."Event"("EventID", "TransactionID", "ServiceID", "StartDate", "EndDate", "EnteredDate", "ModeID",
+    "EventParentID", "EventDetails", "OriginIPAddress", "StatusCode")
+  VALUES (dbo.FormattedValue(formattedmessage, 'EventID')::uuid, dbo.FormattedValue(formattedmessage, 'TransactionID'),
+    dbo.FormattedValue(formattedmessage, 'ServiceID')::integer,
+    dbo.FormattedDate(dbo.FormattedValue(formattedmessage, 'StartDate')),
+    dbo.FormattedDate(dbo.FormattedValue(formattedmessage, 'EndDate')),
+    dbo.FormattedDate(dbo.FormattedValue(formattedmessage, 'EnteredDate')),
+    dbo.FormattedValue(formattedmessage, 'ModeID')::integer,
+    nullif(dbo.FormattedValue(formattedmessage, 'EventParentID'), '')::uuid,
+    dbo.FormattedValue(formattedmessage, 'EventDetails', true),
+    dbo.FormattedValue(formattedmessage, 'OriginIPAddress'), dbo.FormattedValue(formattedmessage, 'StatusCode'))
+  RETURNING 0;
 $$ LANGUAGE sql;

@@ -4,6 +4,7 @@ using System.Linq;
 using MarsFramework.Caching;
 using MarsFramework.Cryptography;
 using MarsFramework.Framework;
+using MarsFramework.Interfaces;
 using MarsFramework.Logging;
 using MarsFramework.Managers;
 using Npgsql;
@@ -68,23 +69,33 @@ namespace MarsFramework.Tests
         public void MakeLogEntry_WritesThroughTheDatabaseListenerIntoTheLogProcedure()
         {
             string title = Accounts.Unique("title");
-            var marsEvent = (MarsEvent)EventManager.IntializeEvent(new MarsEvent(), "tx");
+            var marsEvent = (MarsEvent)EventManager.IntializeEvent(new MarsEvent { ServiceID = 17, ClientName = "client-a" }, "tx-log");
 
             MARSLogging.MakeLogEntry(title, marsEvent, "domain", "a message", "Warning");
             MARSLogging.MakeLogEntry(title, marsEvent, new InvalidOperationException("outer", new Exception("inner")), "domain", null);
 
-            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" = 'a message' AND \"AppDomainName\" = 'domain'", title));
-            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" LIKE 'outer | System.Exception: inner%'", title));
+            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" = 'a message' AND \"AppDomainName\" = 'domain' AND \"TransactionId\" = 'tx-log'"
+                + " AND \"ServiceID\" = 17 AND \"EventID\" = @p1 AND \"ClientName\" = 'client-a' AND \"Severity\" = 'Warning'"
+                + " AND \"MethodName\" = 'MakeLogEntry_WritesThroughTheDatabaseListenerIntoTheLogProcedure'", title, marsEvent.EventID));
+            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" LIKE 'outer | System.Exception: inner%' AND \"Severity\" = 'Information'", title));
+        }
+
+        private static DateTime Milliseconds(DateTime time)
+        {
+            return new DateTime(time.Ticks - time.Ticks % TimeSpan.TicksPerMillisecond);
         }
 
         [Fact]
         public void PersistEvent_WritesTheEventThroughTheEventCategory()
         {
-            int before = Rows("Log", "\"Title\" IS NULL");
+            IEvent parent = EventManager.IntializeEvent(new MarsEvent(), Accounts.Unique("tx"));
+            IEvent child = EventManager.InitializeEventFromParent(new MarsEvent { ServiceID = 17 }, parent);
 
-            EventManager.PersistEvent(EventManager.FinalizeEvent(EventManager.IntializeEvent(new MarsEvent(), "tx")));
+            EventManager.PersistEvent(EventManager.FinalizeEvent(child));
 
-            Assert.Equal(before + 1, Rows("Log", "\"Title\" IS NULL"));
+            Assert.Equal(1, Rows("Event", "\"EventID\" = @p0 AND \"TransactionID\" = @p1 AND \"ServiceID\" = 17 AND \"ModeID\" = @p2"
+                + " AND \"StartDate\" = @p3 AND \"EndDate\" = @p4 AND \"EventParentID\" = @p5",
+                Guid.Parse(child.EventID), parent.TransactionID, (int)Mode.COMPLETE, Milliseconds(child.StartDateTime), Milliseconds(child.EndDateTime), Guid.Parse(parent.EventID)));
         }
 
         [Fact]
