@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
+using System.Diagnostics;
 using System.ServiceModel;
+using System.Threading;
 using MarsFramework.Entities;
 using MarsFramework.Interception;
 using MarsFramework.Processors;
@@ -85,11 +87,29 @@ namespace MarsFramework.Example
                 ServiceResponse response = factory.CreateChannel().Process(request);
                 factory.Close();
                 Console.WriteLine("{0} {1}: {2} {3}", args[0], response.Status.StatusMessage, response.Status.StatusCode, string.Join(" ", response.Status.DetailedMessage));
-                return 0;
             }
             finally
             {
                 host.Close();
+            }
+            // RequestProcessor posts its log entries without waiting for them, and Mono's shutdown
+            // waits for ever on a post still at work: let the thread pool finish them, then end.
+            WaitForIdleThreadPool(TimeSpan.FromSeconds(10));
+            Environment.Exit(0);
+            return 0;
+        }
+
+        /// <summary>
+        /// Waits, at most the limit, until no pool thread has been at work for half a second.
+        /// </summary>
+        private static void WaitForIdleThreadPool(TimeSpan limit)
+        {
+            int workers, ports, maxWorkers, maxPorts, idle = 0;
+            ThreadPool.GetMaxThreads(out maxWorkers, out maxPorts);
+            for (var watch = Stopwatch.StartNew(); idle < 5 && watch.Elapsed < limit; Thread.Sleep(100))
+            {
+                ThreadPool.GetAvailableThreads(out workers, out ports);
+                idle = workers == maxWorkers && ports == maxPorts ? idle + 1 : 0;
             }
         }
     }

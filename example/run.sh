@@ -11,7 +11,8 @@ dotnet build stubs/EventService -nologo -v quiet
 mono stubs/EventService/bin/Debug/net48/EventServiceStandIn.exe > /tmp/mars-events.log &
 events=$!
 trap 'kill $events' EXIT
-sleep 1
+# Waits (ten seconds at most) until the stand-in listens.
+for _ in $(seq 50); do grep -q '^Event service listening' /tmp/mars-events.log && break; sleep 0.2; done
 example=example/bin/Debug/net48/MarsFramework.Example.exe
 if [ $# -gt 0 ]; then
   mono "$example" "$@"
