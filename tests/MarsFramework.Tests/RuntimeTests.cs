@@ -74,10 +74,10 @@ namespace MarsFramework.Tests
             MARSLogging.MakeLogEntry(title, marsEvent, "domain", "a message", "Warning");
             MARSLogging.MakeLogEntry(title, marsEvent, new InvalidOperationException("outer", new Exception("inner")), "domain", null);
 
-            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" = 'a message' AND \"AppDomainName\" = 'domain' AND \"TransactionId\" = 'tx-log'"
-                + " AND \"ServiceID\" = 17 AND \"EventID\" = @p1 AND \"ClientName\" = 'client-a' AND \"Severity\" = 'Warning'"
-                + " AND \"MethodName\" = 'MakeLogEntry_WritesThroughTheDatabaseListenerIntoTheLogProcedure'", title, marsEvent.EventID));
-            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" LIKE 'outer | System.Exception: inner%' AND \"Severity\" = 'Information'", title));
+            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" = @p1 AND \"AppDomainName\" = @p2 AND \"TransactionId\" = @p3 AND \"ServiceID\" = @p4"
+                + " AND \"EventID\" = @p5 AND \"ClientName\" = @p6 AND \"Severity\" = @p7 AND \"MethodName\" = @p8",
+                title, "a message", "domain", "tx-log", 17, marsEvent.EventID, "client-a", "Warning", "MakeLogEntry_WritesThroughTheDatabaseListenerIntoTheLogProcedure"));
+            Assert.Equal(1, Rows("Log", "\"Title\" = @p0 AND \"Message\" LIKE @p1 AND \"Severity\" = @p2", title, "outer | System.Exception: inner%", "Information"));
         }
 
         private static DateTime Milliseconds(DateTime time)
@@ -93,9 +93,9 @@ namespace MarsFramework.Tests
 
             EventManager.PersistEvent(EventManager.FinalizeEvent(child));
 
-            Assert.Equal(1, Rows("Event", "\"EventID\" = @p0 AND \"TransactionID\" = @p1 AND \"ServiceID\" = 17 AND \"ModeID\" = @p2"
-                + " AND \"StartDate\" = @p3 AND \"EndDate\" = @p4 AND \"EventParentID\" = @p5",
-                Guid.Parse(child.EventID), parent.TransactionID, (int)Mode.COMPLETE, Milliseconds(child.StartDateTime), Milliseconds(child.EndDateTime), Guid.Parse(parent.EventID)));
+            Assert.Equal(1, Rows("Event", "\"EventID\" = @p0 AND \"TransactionID\" = @p1 AND \"ServiceID\" = @p2 AND \"ModeID\" = @p3"
+                + " AND \"StartDate\" = @p4 AND \"EndDate\" = @p5 AND \"EventParentID\" = @p6", Guid.Parse(child.EventID), parent.TransactionID,
+                17, (int)Mode.COMPLETE, Milliseconds(child.StartDateTime), Milliseconds(child.EndDateTime), Guid.Parse(parent.EventID)));
         }
 
         [Fact]
