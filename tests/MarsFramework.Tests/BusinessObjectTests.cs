@@ -14,6 +14,25 @@ namespace MarsFramework.Tests
     {
     }
 
+    /// <summary>
+    /// Made in another domain, it tells a watch in the test's domain when its own domain unloads, so
+    /// the test never calls into a domain while Mono unloads it (that crashes the runtime).
+    /// </summary>
+    public class UnloadWatch : MarshalByRefObject
+    {
+        public readonly ManualResetEvent Unloaded = new ManualResetEvent(false);
+
+        public void Set()
+        {
+            Unloaded.Set();
+        }
+
+        public void WatchCurrentDomain(UnloadWatch watch)
+        {
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => watch.Set();
+        }
+    }
+
     public class BusinessObjectTests
     {
         [Fact]
@@ -49,23 +68,6 @@ namespace MarsFramework.Tests
             Assert.Equal(typeof(SampleBusinessObject), type);
         }
 
-        private static bool Unloaded(AppDomain domain)
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    domain.GetData("probe");
-                }
-                catch (AppDomainUnloadedException)
-                {
-                    return true;
-                }
-                Thread.Sleep(50);
-            }
-            return false;
-        }
-
         [Fact]
         public void ProcessorBase_AnswersInvalidRequestWithoutThePassword()
         {
@@ -82,10 +84,12 @@ namespace MarsFramework.Tests
         {
             AppDomain domain = MarsAppDomainManager.Instance().CreateAppDomain();
             var processor = (ProcessorBase)domain.CreateInstanceAndUnwrap(typeof(ProcessorBase).Assembly.FullName, typeof(ProcessorBase).FullName);
+            var watch = new UnloadWatch();
+            ((UnloadWatch)domain.CreateInstanceAndUnwrap(typeof(UnloadWatch).Assembly.FullName, typeof(UnloadWatch).FullName)).WatchCurrentDomain(watch);
 
             processor.Dispose();
 
-            Assert.True(Unloaded(domain));
+            Assert.True(watch.Unloaded.WaitOne(TimeSpan.FromSeconds(10)));
         }
     }
 }
