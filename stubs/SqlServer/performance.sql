@@ -76,7 +76,7 @@ $$ LANGUAGE sql IMMUTABLE;
 -- A date as MARSLogging writes the event's dates: MM/dd/yyyy hh:mm:ss.fff tt.
 CREATE FUNCTION dbo.FormattedDate(value text) RETURNS timestamp AS $$
   SELECT to_timestamp(value, 'MM/DD/YYYY HH12:MI:SS.MS AM')::timestamp;
-$$ LANGUAGE sql IMMUTABLE;
+$$ LANGUAGE sql STABLE;
 -- The log procedure that MARSDBListener calls for the General category, with the listener's parameters
 -- and names in its order; the entry's extended properties come in formattedmessage.
 CREATE FUNCTION dbo.WriteLog("eventID" integer, priority integer, severity text, title text, "timestamp" timestamp,
