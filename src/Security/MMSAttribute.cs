@@ -52,8 +52,17 @@ namespace MarsFramework.Security
             // first so that ThisIdentity is already cached when GetIPFilter runs.
             InitDbContext();
             this.provider = provider;
-            GetIdentityAttributes(identity, header);
-            GetIPFilter(identity);
+            try
+            {
+                GetIdentityAttributes(identity, header);
+                GetIPFilter(identity);
+            }
+            catch
+            {
+                // The caller never gets this instance, so the context is disposed here.
+                Dispose();
+                throw;
+            }
         }
 
         /// <summary>
@@ -309,11 +318,12 @@ namespace MarsFramework.Security
                     {
                         IPAddress excludeAddress = IPAddress.Parse(filter.Low);
                         // The match is done on text, but Remove relies on IPAddress equality. Both
-                        // agree for parsed IPv4 addresses.
+                        // agree for parsed IPv4 addresses. Overlapping include rules may have added
+                        // the address more than once, so every copy is removed.
                         bool exists = (ipFilter.ToList().Exists(authAdder => authAdder.ToString() == excludeAddress.ToString()));
                         if (exists)
                         {
-                            ipFilter.Remove(excludeAddress);
+                            while (ipFilter.Remove(excludeAddress)) { }
                         }
                     }
                 }
@@ -499,12 +509,12 @@ namespace MarsFramework.Security
             }
         }
         /// <summary>
-        /// Only the database context is disposed. Calling Dispose after the parameterless
-        /// constructor throws, because the context is null.
+        /// Only the database context is disposed. After the parameterless constructor there is
+        /// none to dispose.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && context != null)
                 context.Dispose();
         }
 

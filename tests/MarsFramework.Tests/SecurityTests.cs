@@ -50,6 +50,7 @@ namespace MarsFramework.Tests
             Accounts.IpRule(identity, "EQUALS", "127.0.0.1");
             Accounts.IpRule(identity, "BETWEEN", "10.2.0.250", "10.2.1.5");
             Accounts.IpRule(identity, "like", "10.1.2.*");
+            Accounts.IpRule(identity, "EXACTLY", "10.1.2.7");
 
             var principal = Principal(name, "secret");
 
@@ -62,6 +63,7 @@ namespace MarsFramework.Tests
             Assert.False(principal.IsValidOriginIp("10.1.2.7"));
             Assert.False(principal.IsValidOriginIp("10.1.3.1"));
             Assert.Equal(1 + 12 + 255, principal.IpFilter.Count);
+            new MMSAttribute().Dispose();
         }
 
         [Fact]
