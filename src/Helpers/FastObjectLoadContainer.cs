@@ -79,18 +79,27 @@ namespace MarsFramework.Helpers
         }
         public static Type GetTypeFromTargetAssembly(string assemblyFileFullPath, string classToLoad)
         {
-            // Cached entries are matched by short Type.Name, while classToLoad is passed as the
-            // type name to create, so a full name with a namespace never matches and is reloaded
-            // on each call.
-            if (!types.Exists(ty => ty.Name == classToLoad))
+            // Cached entries are matched by Type.FullName, the name that classToLoad gives to
+            // create the type.
+            if (!types.Exists(ty => ty.FullName == classToLoad))
             {
                 // A separate domain is created for every cache miss and removed after the type is
                 // read.
                 var domain = Mdm.CreateAppDomain();
 
-                object typeInstance =   domain.CreateInstanceFromAndUnwrap(
-                    assemblyFileFullPath,
-                    classToLoad);
+                object typeInstance;
+                try
+                {
+                    typeInstance = domain.CreateInstanceFromAndUnwrap(
+                        assemblyFileFullPath,
+                        classToLoad);
+                }
+                catch
+                {
+                    // A wrong file or type name leaves no domain behind.
+                    Mdm.RemoveDomain(domain.FriendlyName);
+                    throw;
+                }
 
                 // GetType on the unwrapped object gives the type in this domain, which means the
                 // assembly gets loaded here as well.
@@ -103,7 +112,7 @@ namespace MarsFramework.Helpers
             }
             else
             {
-                return types.Find(ty => ty.Name == (classToLoad));
+                return types.Find(ty => ty.FullName == (classToLoad));
             }
 			
 		}

@@ -7,6 +7,14 @@ using MarsFramework.Processors;
 using MarsFramework.Security.DataEntity;
 using Xunit;
 
+/// <summary>
+/// Shares its short name with MarsFramework.Tests.SampleBusinessObject.
+/// </summary>
+[Serializable]
+public class SampleBusinessObject
+{
+}
+
 namespace MarsFramework.Tests
 {
     [Serializable]
@@ -66,6 +74,7 @@ namespace MarsFramework.Tests
             Type type = FastObjectLoadContainer.GetTypeFromTargetAssembly(typeof(SampleBusinessObject).Assembly.Location, typeof(SampleBusinessObject).FullName);
 
             Assert.Equal(typeof(SampleBusinessObject), type);
+            Assert.Equal(typeof(global::SampleBusinessObject), FastObjectLoadContainer.GetTypeFromTargetAssembly(type.Assembly.Location, "SampleBusinessObject"));
         }
 
         [Fact]
