@@ -29,8 +29,9 @@ namespace MarsFramework.Helpers
             foreach (PropertyInfo pr in p)
             {
                 ObjectElements element = new ObjectElements();
-                // A write-only property is still added, with a null type and a null value.
-                if (pr.CanRead)
+                // A write-only or indexed property is still added, with a null type and a null
+                // value.
+                if (pr.CanRead && pr.GetIndexParameters().Length == 0)
                 {
                     element.type = pr.PropertyType;
                     element.value = pr.GetValue(objectIn, null);

@@ -47,6 +47,7 @@ namespace MarsFramework.Tests
 
             Assert.Equal("Gold", data["Value"].value);
             Assert.Equal(typeof(string), data["Name"].type);
+            Assert.Equal(3, new ObjectData().GetObjectDataDictionary("abc")["Length"].value);
         }
     }
 }
