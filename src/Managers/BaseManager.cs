@@ -1,5 +1,7 @@
 using System.Data;
+using System.Data.Entity.Core;
 using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data.SqlClient;
 using System.Linq;
 using MarsFramework.Security;
@@ -13,8 +15,9 @@ namespace MarsFramework.Managers
     public class BaseManager
     {
         /// <summary>
-        /// Shared database context
+        /// Database context, one for each thread
         /// </summary>
+        [System.ThreadStatic]
         protected static MARSSecurityEntities context = null;
 
         /// <summary>
@@ -33,8 +36,7 @@ namespace MarsFramework.Managers
         protected static void InitializeContext()
         {
 
-                // One static context is shared by every manager and is not locked, so concurrent
-                // calls can race on creating or disposing it.
+                // Each thread has its own context, so concurrent calls never share one.
                 if (context == null)
                 {
                     //Initialize the Data Base Connections
@@ -69,16 +71,20 @@ namespace MarsFramework.Managers
             {
 
                 // A context created here has no entry for an entity tracked by an earlier context,
-                // so such an entity is always added as new.
+                // but such an entity keeps the key that the earlier context gave it.
                 InitializeContext();
                 context.ObjectStateManager.TryGetObjectStateEntry(entity, out entry);
                 ObjectSet<TEntity> oSet = context.CreateObjectSet<TEntity>();
-                // A missing entry or a temporary key means the entity is new to this context, so
-                // it is added and inserted on save.
-                if (entry == null || entry.EntityKey.IsTemporary == true)
+                EntityKey key = entry != null ? entry.EntityKey : (entity as IEntityWithKey)?.EntityKey;
+                // No key or a temporary key means the entity is new, so it is added and inserted
+                // on save; one with a key is attached and updated on save.
+                if (key == null || key.IsTemporary == true)
                     oSet.AddObject(entity);
-                else if (entry.State == System.Data.Entity.EntityState.Detached)
+                else if (entry == null || entry.State == System.Data.Entity.EntityState.Detached)
+                {
                     oSet.Attach(entity);
+                    context.ObjectStateManager.ChangeObjectState(entity, System.Data.Entity.EntityState.Modified);
+                }
                 context.SaveChanges();
 
             }

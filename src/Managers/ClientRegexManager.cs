@@ -12,9 +12,9 @@ namespace MarsFramework.Managers
 	public sealed class ClientRegexManager
 	{
 		/// <summary>
-		/// The context is shared static state with no locking, so calls made at the same time share
-		/// one context.
+		/// One context for each thread, so calls made at the same time never share one.
 		/// </summary>
+		[ThreadStatic]
 		private static MARSSecurityEntities context;
 
 		/// <summary>

@@ -15,8 +15,9 @@ namespace MarsFramework.Managers
 	public sealed class IdentityManager
 	{
 		/// <summary>
-		/// Data Context
+		/// Data Context, one for each thread
 		/// </summary>
+		[ThreadStatic]
 		private static MARSSecurityEntities context;
 
 		/// <summary>
@@ -37,7 +38,7 @@ namespace MarsFramework.Managers
 			{
 				if (!string.IsNullOrEmpty(selfServiceUserName))
 				{
-					// The shared static context is created here and always disposed in the finally
+					// The thread's context is created here and always disposed in the finally
 					// block, so each call runs on a fresh context.
 					IdentityManager.InitializeContext();
 					identity = context.Identities.FirstOrDefault(id => id.PAXID.Equals(selfServiceUserName));
@@ -358,8 +359,10 @@ namespace MarsFramework.Managers
 					if (identity != null)
 					{
 						password = IdentityManager.GenerateRandomPassword();
-						// ChangeToken puts the upper-cased user name in front of the password.
-						IdentityManager.ChangeToken(password, userName);
+						// ChangeToken puts the upper-cased user name in front of the password. A
+						// password that it did not store is not returned.
+						if (!IdentityManager.ChangeToken(password, userName))
+							password = null;
 					}
 				}
 			}
@@ -385,9 +388,9 @@ namespace MarsFramework.Managers
 				if (identityId > 0)
 				{
 					password = IdentityManager.GenerateRandomPassword();
-					// The random password is returned whether or not ChangeToken stored it.
-					if (!string.IsNullOrEmpty(password))
-						IdentityManager.ChangeToken(password, identityId);
+					// The random password is returned only when ChangeToken stored it.
+					if (!string.IsNullOrEmpty(password) && !IdentityManager.ChangeToken(password, identityId))
+						password = null;
 				}
 			}
 			catch
@@ -464,7 +467,7 @@ namespace MarsFramework.Managers
 			if (context != null)
 			{
 				// Setting the field to null makes the next InitializeContext build a new context;
-				// the static field is shared by all callers at once.
+				// the field is shared by the calls of one thread.
 				context.Dispose();
 				context = null;
 			}

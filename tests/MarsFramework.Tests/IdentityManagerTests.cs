@@ -96,6 +96,8 @@ namespace MarsFramework.Tests
             Assert.False(IdentityManager.Authenticate(name, "secret"));
             Assert.True(IdentityManager.Authenticate(name, IdentityManager.ResetPassword(identity.IdentityId)));
             Assert.Null(IdentityManager.ResetPassword(Accounts.Unique("nobody")));
+            Assert.Null(IdentityManager.ResetPassword(Accounts.Identity(Accounts.Unique("admin"), "secret", null).PAXID));
+            Assert.Null(IdentityManager.ResetPassword(int.MaxValue));
         }
     }
 }

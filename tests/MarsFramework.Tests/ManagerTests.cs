@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
+using System.Threading;
 using MarsFramework.Framework;
 using MarsFramework.Managers;
 using MarsFramework.Security.DataEntity;
@@ -33,6 +35,40 @@ namespace MarsFramework.Tests
             Assert.True(role.RoleId > 0);
             using (var context = new MARSSecurityEntities())
                 Assert.Equal("saved", context.Roles.Single(r => r.RoleId == role.RoleId).RoleDescription);
+            role.RoleDescription = "updated";
+            RoleManager.Save(role);
+            using (var context = new MARSSecurityEntities())
+                Assert.Equal("updated", context.Roles.Single(r => r.RoleName == role.RoleName).RoleDescription);
+        }
+
+        [Fact]
+        public void SharedContexts_ServeSeveralThreadsAtOnce()
+        {
+            var client = Accounts.Client();
+            string name = Accounts.Unique("user");
+            Accounts.Identity(name, "secret", client);
+            var failures = new ConcurrentQueue<Exception>();
+            var threads = Enumerable.Range(0, 4).Select(t => new Thread(() =>
+            {
+                try
+                {
+                    for (int i = 0; i < 10; i++)
+                    {
+                        Assert.True(IdentityManager.Authenticate(name, "secret"));
+                        Assert.True(ClientRegexManager.ValidateToken("token", client.ClientName));
+                        RoleManager.Save(Role.CreateRole(0, Accounts.Unique("role"), "saved"));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failures.Enqueue(ex);
+                }
+            })).ToList();
+
+            threads.ForEach(t => t.Start());
+            threads.ForEach(t => t.Join());
+
+            Assert.Empty(failures);
         }
 
         [Fact]
