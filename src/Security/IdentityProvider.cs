@@ -18,6 +18,7 @@ namespace MarsFramework.Security
         {
             bool retValue = false;
             Identity identity = null;
+            authority = string.Empty;
             try
             {
                 context = new MARSSecurityEntities();
@@ -52,7 +53,8 @@ namespace MarsFramework.Security
             finally
             {
                 // The context is disposed after every call, whether the lookup succeeded or threw.
-                context.Dispose();
+                if (context != null)
+                    context.Dispose();
             }
             return retValue;
 
@@ -73,14 +75,14 @@ namespace MarsFramework.Security
             String hashProvider = string.Empty;
             try
             {
-                // The configured HashProvider setting is pushed into the shared HashHelper before
-                // each comparison.
+                // The configured HashProvider setting, where there is one, is pushed into the
+                // shared HashHelper before each comparison.
                 if (System.Configuration.ConfigurationManager.AppSettings["HashProvider"] != null)
                 {
                     hashProvider = System.Configuration.ConfigurationManager.AppSettings["HashProvider"];
+                    HashHelper.SetHashProvider(hashProvider);
                 }
 
-                HashHelper.SetHashProvider(hashProvider);
                 retValue = HashHelper.CompareHash(password, identityPwd);
 
             }
