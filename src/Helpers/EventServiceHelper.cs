@@ -449,7 +449,7 @@ namespace MarsFramework.Helpers
             try
             {
                 string eventServiceUrl;
-                // A new HttpClient is created for every call.
+                // A new HttpClient is created for every call and disposed when its post ends.
                 var httpClient = new HttpClient();
                 eventServiceUrl = ConfigurationManager.AppSettings["EventServiceUrl"] !=
                     null
@@ -457,7 +457,7 @@ namespace MarsFramework.Helpers
                     : string.Empty;
                 httpClient.BaseAddress = new Uri(eventServiceUrl);
 
-                httpClient.PostAsJsonAsync(apiPath, o);
+                httpClient.PostAsJsonAsync(apiPath, o).ContinueWith(post => httpClient.Dispose());
             }
             catch
             {
