@@ -88,16 +88,11 @@ namespace MarsFramework.Managers
 					status.StatusCode = int.TryParse(messages[0], out errorCode) ? errorCode : 0;
 					message = messages[1];
 
-					// Placeholders are written as {Name}; each key is replaced by its value and
-					// the braces are then dropped, e.g. "Missing {Id}" with Id=7 gives "Missing
-					// 7".
+					// Placeholders are written as {Name}; each placeholder, braces and all, is
+					// replaced by its value, e.g. "Missing {Id}" with Id=7 gives "Missing 7".
 					foreach (KeyValuePair<string, string> item in parameters)
 					{
-						message = message.Replace(string.Format(CultureInfo.CurrentCulture, "{0}", item.Key), item.Value);
-						// Braces are removed on every pass, so any braces in the template, or in
-						// values already put in, are lost too.
-						message = message.Replace("{", "");
-						message = message.Replace("}", "");
+						message = message.Replace(string.Format(CultureInfo.CurrentCulture, "{{{0}}}", item.Key), item.Value);
 					}
 
 					// A new collection replaces whatever ServiceStatus created, so the result
