@@ -42,14 +42,14 @@ namespace MarsFramework
         /// <returns>An instance of T</returns>
         public static T Resolve<T>()
         {
-            var s = default(T);
+            var instance = default(T);
             // Only the unnamed registration of T counts. Unregistered types, even concrete ones,
             // yield default(T).
             if (Container.IsRegistered(typeof(T)))
             {
-                s = Container.Resolve<T>();
+                instance = Container.Resolve<T>();
             }
-            return s;
+            return instance;
         }
 
     }

@@ -49,12 +49,12 @@ namespace MarsFramework
 
                 // A separate context per overload; the base overload runs first, so id,
                 // transaction and start time are set even if this lookup throws.
-                using (var mPerforrmanceEntities = new MARSPerformanceEntities())
+                using (var performanceEntities = new MARSPerformanceEntities())
                 {
-                    mPerforrmanceEntities.ContextOptions.LazyLoadingEnabled = true;
+                    performanceEntities.ContextOptions.LazyLoadingEnabled = true;
                     // Matches both service code and application name; with no match ServiceID
                     // keeps whatever value the event already had.
-                    var serviceData =  mPerforrmanceEntities.Services.FirstOrDefault(s => s.ServiceCode == serviceCode && s.Application.ApplicationName == applicationName);
+                    var serviceData =  performanceEntities.Services.FirstOrDefault(s => s.ServiceCode == serviceCode && s.Application.ApplicationName == applicationName);
                     if (serviceData != null)
                     {
                         iEvent.ServiceID = serviceData.ServiceID;
@@ -79,15 +79,15 @@ namespace MarsFramework
                 //setting defaults that should be common for any event area
                 EventManager.IntializeEvent(iEvent, transactionId, serviceCode, applicationName);
 
-                using (var mPerforrmanceEntities = new MARSPerformanceEntities())
+                using (var performanceEntities = new MARSPerformanceEntities())
                 {
-                    mPerforrmanceEntities.ContextOptions.LazyLoadingEnabled = true;
+                    performanceEntities.ContextOptions.LazyLoadingEnabled = true;
 
                     if (!String.IsNullOrEmpty(clientName))
                     {
                         // This is a deferred query and is never null, so the check below always
                         // passes; the query only runs at FirstOrDefault.
-                        var clientData = mPerforrmanceEntities.Clients.Where(i => i.ClientName.Equals(clientName)).Select(i => i.ClientID);
+                        var clientData = performanceEntities.Clients.Where(i => i.ClientName.Equals(clientName)).Select(i => i.ClientID);
                         if (clientData != null)
                         {
                             // With no matching client FirstOrDefault yields 0, so ClientID becomes

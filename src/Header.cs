@@ -32,7 +32,7 @@ namespace MarsFramework
         /// ServiceEvent is not serialized, so on a deserialized header this stays null until
         /// assigned.
         /// </summary>
-        private IEvent tEvent = new MarsEvent();        
+        private IEvent serviceEvent = new MarsEvent();        
 
         /// <summary>
         /// App structure used for application configuration parameters
@@ -94,8 +94,8 @@ namespace MarsFramework
         [IgnoreDataMember]
         public IEvent ServiceEvent
         {
-            get { return tEvent; }
-            set { tEvent = value; }
+            get { return serviceEvent; }
+            set { serviceEvent = value; }
         }
 
         /// <summary>

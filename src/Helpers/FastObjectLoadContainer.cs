@@ -8,7 +8,7 @@ namespace MarsFramework.Helpers
 {
     /// <summary>
     /// This class exposes both a static way and an ability to instantiate types within an arbitrary type of assembly.  This class enforces that classes getting loaded from the type of assemblies it supports
-    /// should implement an interface that is type of IBussinessObject.  The class also provides a way to check whether the type has been already loaded before and in that case return the cached type rather than re-
+    /// should implement an interface that is type of IBusinessObject.  The class also provides a way to check whether the type has been already loaded before and in that case return the cached type rather than re-
     /// instantiating a new instance of the type every time. This helper class uses Factory pattern along with Cache pattern which are the preferred and commonly used in the software design patterns.
     /// </summary>
     public static class FastObjectLoadContainer

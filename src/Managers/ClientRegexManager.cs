@@ -53,7 +53,7 @@ namespace MarsFramework.Managers
 		/// </summary>
 		public static bool ValidateToken(string token, string clientName)
 		{
-			var matches = string.Empty;
+			var pattern = string.Empty;
 			var returnValue = false;
 			try
 			{
@@ -71,8 +71,8 @@ namespace MarsFramework.Managers
 						var clientRegex = context.ClientRegexes.FirstOrDefault(cr => cr.Client.ClientID.Equals(client.ClientID));
 						if (clientRegex != null)
 						{
-							matches = clientRegex.Regex;
-							var validationRegex = new Regex(matches);
+							pattern = clientRegex.Regex;
+							var validationRegex = new Regex(pattern);
 							returnValue = validationRegex.IsMatch(token);
 						}
 						else

@@ -123,8 +123,8 @@ namespace MarsFramework.Security
                 // Parse throws on malformed input, and the exception is passed on to the caller.
                 // Matching compares text forms, so equal addresses in different notations still
                 // match once they are parsed.
-                IPAddress adder = IPAddress.Parse(ipAddress);
-                result = (ipFilter.ToList().Exists(lstadr => lstadr.ToString() == adder.ToString()));
+                IPAddress address = IPAddress.Parse(ipAddress);
+                result = (ipFilter.ToList().Exists(allowed => allowed.ToString() == address.ToString()));
             }
             catch
             {
@@ -307,8 +307,8 @@ namespace MarsFramework.Security
                                 break;
                             case "EQUALS":
                             case "EXACTLY":
-                                IPAddress adder = IPAddress.Parse(filter.Low);
-                                ipFilter.Add(adder);
+                                IPAddress address = IPAddress.Parse(filter.Low);
+                                ipFilter.Add(address);
                                 break;
                         }
                     }
@@ -320,7 +320,7 @@ namespace MarsFramework.Security
                         // The match is done on text, but Remove relies on IPAddress equality. Both
                         // agree for parsed IPv4 addresses. Overlapping include rules may have added
                         // the address more than once, so every copy is removed.
-                        bool exists = (ipFilter.ToList().Exists(authAdder => authAdder.ToString() == excludeAddress.ToString()));
+                        bool exists = (ipFilter.ToList().Exists(allowed => allowed.ToString() == excludeAddress.ToString()));
                         if (exists)
                         {
                             while (ipFilter.Remove(excludeAddress)) { }
@@ -343,47 +343,47 @@ namespace MarsFramework.Security
                 List<string> third = new List<string>();
                 List<string> fourth = new List<string>();
                 first = BuildQuadListFromSpec(source[0], false);
-                string adder = string.Empty;
+                string octetSpec = string.Empty;
                 if (source.GetUpperBound(0) >= 1)
                 {
-                    adder = source[1].Trim();
+                    octetSpec = source[1].Trim();
                 }
                 else
                 {
-                    adder = "*";
+                    octetSpec = "*";
                 }
-                second = BuildQuadListFromSpec(adder, false);
+                second = BuildQuadListFromSpec(octetSpec, false);
                 if (source.GetUpperBound(0) >= 2)
                 {
-                    adder = source[2].Trim();
+                    octetSpec = source[2].Trim();
                 }
                 else
                 {
-                    adder = "*";
+                    octetSpec = "*";
                 }
-                third = BuildQuadListFromSpec(adder, false);
+                third = BuildQuadListFromSpec(octetSpec, false);
                 if (source.GetUpperBound(0) >= 3)
                 {
-                    adder = source[3].Trim();
+                    octetSpec = source[3].Trim();
                 }
                 else
                 {
-                    adder = "*";
+                    octetSpec = "*";
                 }
-                fourth = BuildQuadListFromSpec(adder, false);
+                fourth = BuildQuadListFromSpec(octetSpec, false);
                 string ipsource = string.Empty;
                 foreach (string octet in first)
                 {
                     ipsource = octet;
-                    foreach (string secondocet in second)
+                    foreach (string secondOctet in second)
                     {
-                        ipsource = ipsource + "." + secondocet;
+                        ipsource = ipsource + "." + secondOctet;
                         foreach (string thirdOctet in third)
                         {
                             ipsource = ipsource + "." + thirdOctet;
-                            foreach (string fouthOctet in fourth)
+                            foreach (string fourthOctet in fourth)
                             {
-                                AddToList(ipsource + "." + fouthOctet);
+                                AddToList(ipsource + "." + fourthOctet);
                             }
                             // This strips the octet appended for the inner loop, so the next pass
                             // rebuilds from the shorter prefix.
@@ -404,7 +404,7 @@ namespace MarsFramework.Security
         {
             try
             {
-                string ipFilter = string.Empty;
+                string address = string.Empty;
                 string[] low = filter.Low.Split('.');
                 string[] high = filter.High.Split('.');
                 Int32 slow = 0;
@@ -437,8 +437,8 @@ namespace MarsFramework.Security
                             fhigh = ((first == Fh && second == Sh && third == Th) ? Qh : 255);
                             for (int fourth = flow; fourth <= fhigh; fourth++)
                             {
-                               ipFilter = first.ToString() + "." + second.ToString() + "." + third.ToString() + "." + fourth.ToString();
-                            AddToList(ipFilter);
+                               address = first.ToString() + "." + second.ToString() + "." + third.ToString() + "." + fourth.ToString();
+                            AddToList(address);
                             }
                         }
                     }
@@ -495,13 +495,13 @@ namespace MarsFramework.Security
             }
             return octets;
         }
-        private void AddToList(string adder)
+        private void AddToList(string address)
         {
             // Parse throws for a malformed address, and this aborts the whole IP filter load.
-            IPAddress ad = IPAddress.Parse(adder);
+            IPAddress parsed = IPAddress.Parse(address);
             try
             {
-                ipFilter.Add(ad);
+                ipFilter.Add(parsed);
             }
             catch
             {

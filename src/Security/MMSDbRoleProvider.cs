@@ -33,10 +33,10 @@ namespace MarsFramework.Security
             {
 
                 IQueryable<Identity> identities = context.Identities.Where(id => id.UserName == userName);
-                Identity idn = identities.FirstOrDefault();
-                if (idn != null)
+                Identity identity = identities.FirstOrDefault();
+                if (identity != null)
                 {
-                    foreach (Right role in idn.Rights) roles.Add(role.Role.RoleName);
+                    foreach (Right right in identity.Rights) roles.Add(right.Role.RoleName);
                 }
             }
             catch
