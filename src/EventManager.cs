@@ -92,7 +92,7 @@ namespace MarsFramework
                         {
                             // With no matching client FirstOrDefault yields 0, so ClientID becomes
                             // 0 rather than staying unset.
-                            iEvent.ClientID = Convert.ToInt32(clientData.FirstOrDefault());
+                            iEvent.ClientID = clientData.FirstOrDefault();
                         }
                     }
                 }

@@ -45,8 +45,7 @@ namespace MarsFramework.Interception
 		/// </summary>
 		protected override ServiceHost CreateServiceHost(Type serviceType, Uri[] baseAddresses)
 		{
-			UnityServiceHost serviceHost = new UnityServiceHost(serviceType, baseAddresses);
-			return serviceHost;
+			return new UnityServiceHost(serviceType, baseAddresses);
 		}
 	}
 }

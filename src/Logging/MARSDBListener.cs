@@ -86,7 +86,7 @@ namespace MarsFramework.Logging
 
         private void ExecuteStoredProcedure(LogEntry logEntry, string source)
         {
-            var Id = Convert.ToInt32(ExecuteWriteLogStoredProcedure(logEntry, database));
+            ExecuteWriteLogStoredProcedure(logEntry, database);
         }
 
         int ExecuteWriteLogStoredProcedure(LogEntry logEntry, Database db)

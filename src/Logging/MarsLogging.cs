@@ -77,7 +77,7 @@ namespace MarsFramework.Logging
                 log.Message = exceptionMsg.ToString();
                 log.Title = title;
                 log.AppDomainName = appDomainName;
-                log.MachineName = Environment.MachineName; ;
+                log.MachineName = Environment.MachineName;
                 // Enterprise Library routes entries to listeners by category. The event overload
                 // uses "Event" instead.
                 log.Categories.Add("General");
@@ -129,7 +129,7 @@ namespace MarsFramework.Logging
                 log.Message = requestOrReplyMessage;
                 log.Title = title;
                 log.AppDomainName = appDomainName;
-                log.MachineName = Environment.MachineName; ;
+                log.MachineName = Environment.MachineName;
                 log.Categories.Add("General");
                 Logger.Write(log);
             }

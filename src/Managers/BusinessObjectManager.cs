@@ -57,9 +57,7 @@ namespace MarsFramework.Managers
 			BusinessObjectCreationData data = null;
 			try
 			{
-				// This empty object is always replaced by the processor's result, which may be
-				// null.
-				data = new BusinessObjectCreationData();
+				// The processor's result may be null.
 				data = BOP.ResolveBusinessObject(subject, implementationName);
 			}
 			catch

@@ -126,7 +126,6 @@ namespace MarsFramework.Processors
             System.Security.Principal.IIdentity identity = null;
             try
             {
-                iMember = new Member();
                 iMember = iServiceHeader.AccountAuth;
                 identity = new BasicIdentity(iMember.AccountId, iMember.Token.ToString());
                 if (identity.IsAuthenticated)

@@ -36,11 +36,9 @@ namespace MarsFramework.Security
         /// <returns></returns>
         public static string CreateHash(string plainText)
         {
-            string temp = null;
             // The hash is computed by whichever provider name is current, "PasswordHasher" unless
             // SetHashProvider changed it.
-            temp = Cryptographer.CreateHash(hashProvider, plainText);
-            return temp;
+            return Cryptographer.CreateHash(hashProvider, plainText);
         }
 
         /// <summary>
