@@ -62,7 +62,7 @@ namespace MarsFramework.Entities
         /// </summary>
         public string GetAttributeValueByCd(string attrCd)
         {
-            string s = string.Empty;
+            string attributeValue = string.Empty;
             try
             {
                 if (this.ClientAttributes != null)
@@ -71,7 +71,7 @@ namespace MarsFramework.Entities
                     {
                         if (p.Name == attrCd)
                         {
-                            s = p.Value;
+                            attributeValue = p.Value;
                             break;
                         }
                     }
@@ -81,7 +81,7 @@ namespace MarsFramework.Entities
             {
                 throw;
             }
-            return s;
+            return attributeValue;
         }
 
 		#endregion
