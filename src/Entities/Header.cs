@@ -22,7 +22,7 @@ namespace MarsFramework.Entities
 		/// </summary>
 		private string _transId = string.Empty;
         private Collection<Parm> parms = new Collection<Parm>();
-        private RENVATECMarsEvent tEvent = new RENVATECMarsEvent();
+        private RENVATECMarsEvent serviceEvent = new RENVATECMarsEvent();
 	    private ApplicationData _application;
         private string _securityToken;
         private Member _accountAuth;
@@ -90,8 +90,8 @@ namespace MarsFramework.Entities
         [IgnoreDataMember]
         public RENVATECMarsEvent ServiceEvent
         {
-            get { return this.tEvent; }
-            set { this.tEvent = value; }
+            get { return this.serviceEvent; }
+            set { this.serviceEvent = value; }
         }
 
         /// <summary>
